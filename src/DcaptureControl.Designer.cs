@@ -729,6 +729,7 @@ namespace Dcapture
             this.sectionPreviewRED_resetPosition_button.TabIndex = 17;
             this.sectionPreviewRED_resetPosition_button.Text = "Reset position";
             this.sectionPreviewRED_resetPosition_button.UseVisualStyleBackColor = true;
+            this.sectionPreviewRED_resetPosition_button.Click += new System.EventHandler(this.sectionPreviewRED_resetPosition_button_Click);
             // 
             // sectionPreviewR_checkBox
             // 

@@ -452,6 +452,7 @@ namespace Dcapture
 
         private void MainForm_Load(object sender, EventArgs e)
         {
+            ParentForm.FormClosing += new FormClosingEventHandler(MainForm_FormClosing);
             ActualizeValues(false, false);
         }
 
@@ -491,6 +492,16 @@ namespace Dcapture
             }
 
             ActualizeValues(true, false);
+        }
+
+        private void sectionPreviewRED_resetPosition_button_Click(object sender, EventArgs e)
+        {
+            if (spectrumFormR != null)
+            {
+                mainMatrix.sectionPreviewR = 200;
+                graphControl.RedrawGraphRequest(true);
+                ShowSectionPreview(mainMatrix.sectionPreviewR, spectrumFormR, Color.Red);
+            }
         }
 
         private void spectrumFormR_FormClosed(object sender, FormClosedEventArgs e)
