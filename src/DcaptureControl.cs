@@ -522,13 +522,13 @@ namespace Dcapture
         private void ShowSectionPreview(int position, SpectrumForm spectrumForm, Color color)
         {
             // The chart is rebuilt from scratch on each call: one point per discrimination
-            // parameter from 0 up to FurthermostSampleDiscrParam, all taken at the given energy
+            // parameter from 0 up to and including FurthermostSampleDiscrParam, all taken at the given energy
             // column.
             System.Windows.Forms.DataVisualization.Charting.Series series1 = spectrumFormR.chart.Series[0];
             series1.Points.Clear();
             series1.Color = color;
 
-            for (int i = 0; i < mainMatrix.FurthermostSampleDiscrParam; i++)
+            for (int i = 0; i <= mainMatrix.FurthermostSampleDiscrParam; i++)
             {
                 series1.Points.Add(new System.Windows.Forms.DataVisualization.Charting.DataPoint(i, mainMatrix[i, position]));
             }
@@ -545,10 +545,10 @@ namespace Dcapture
                 series1.Name = "Photons and neutrons spectra together";
 
                 // Each point is the total for one energy column, summed over every discrimination
-                // parameter row. Columns at or beyond FurthermostSampleEnergy are not plotted. The
+                // parameter row. Columns beyond FurthermostSampleEnergy are not plotted. The
                 // data is captured once when the window opens and does not update with later
                 // samples.
-                for (int energy = 0; energy < mainMatrix.FurthermostSampleEnergy; energy++)
+                for (int energy = 0; energy <= mainMatrix.FurthermostSampleEnergy; energy++)
                 {
                     UInt64 numberOfSamples = 0;
                     for (int discrParam = 0; discrParam < MatrixCSV.DiscrParamSizeMatrix; discrParam++)
