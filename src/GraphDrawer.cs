@@ -280,11 +280,11 @@ namespace Dcapture{
                     }
 
                 //draw separating line
-                for (int k = 0; k < 512; k++)
+                for (int k = 0; k < 512 / args.energy_zoomBitmap; k++)
                 {
                     // Converts bitmap row k back to a matrix energy index for looking up the
-                    // separation curve at that row.
-                    int e = k * args.energy_divForActualZoom / args.energy_zoomBitmap + args.positionEnergy;
+                    // separation curve at that row; rows past the shown window are cut off.
+                    int e = k * args.energy_divForActualZoom + args.positionEnergy;
                     int line = photonNeutronSeparation.SeparationLine[e];
                     if (line >= args.positionDiscrParam)
                     {

@@ -88,11 +88,14 @@ namespace Dcapture.Tests
             });
         }
 
+        static readonly System.Collections.Generic.List<System.Windows.Forms.Timer> answering = new System.Collections.Generic.List<System.Windows.Forms.Timer>();
+
         /// <summary>Clicks the button with this text on the next modal window and returns that window's text.</summary>
         public static Func<string> Answer(string button)
         {
             string answered = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            answering.Add(timer);
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
@@ -126,16 +129,27 @@ namespace Dcapture.Tests
                 return ((IPEndPoint)probe.Client.LocalEndPoint).Port;
         }
 
-        /// <summary>Sends one packet in the detector's layout to this machine.</summary>
-        public static void Send(int port, uint packetNumber, params ushort[] energyDiscrPairs)
+        /// <summary>A packet in the detector's layout: number, sample count, then energy and parameter pairs.</summary>
+        public static byte[] Packet(uint packetNumber, params ushort[] energyDiscrPairs)
         {
             byte[] packet = new byte[18 + energyDiscrPairs.Length * 2];
             BitConverter.GetBytes(packetNumber).CopyTo(packet, 0);
             BitConverter.GetBytes((ushort)(energyDiscrPairs.Length / 2)).CopyTo(packet, 4);
             for (int i = 0; i < energyDiscrPairs.Length; i++)
                 BitConverter.GetBytes(energyDiscrPairs[i]).CopyTo(packet, 18 + i * 2);
+            return packet;
+        }
+
+        /// <summary>Sends bytes to this machine's port.</summary>
+        public static void Send(int port, byte[] packet)
+        {
             using (UdpClient client = new UdpClient())
                 client.Send(packet, packet.Length, new IPEndPoint(IPAddress.Loopback, port));
+        }
+
+        public static void Send(int port, uint packetNumber, params ushort[] energyDiscrPairs)
+        {
+            Send(port, Packet(packetNumber, energyDiscrPairs));
         }
 
         public static string TempFile(params string[] lines)
@@ -147,6 +161,9 @@ namespace Dcapture.Tests
 
         public void Dispose()
         {
+            // Answers left unused end with the test.
+            answering.ForEach(timer => timer.Dispose());
+            answering.Clear();
             // Dispose, not Close: closing asks "Are you sure?".
             Form.Dispose();
             Application.DoEvents();
