@@ -522,7 +522,7 @@ namespace Dcapture
         private void ShowSectionPreview(int position, SpectrumForm spectrumForm, Color color)
         {
             // The chart is rebuilt from scratch on each call: one point per discrimination
-            // parameter from 0 up to and including FurthermostSampleDiscrParam, all taken at the given energy
+            // parameter from 0 up to FurthermostSampleDiscrParam, all taken at the given energy
             // column.
             System.Windows.Forms.DataVisualization.Charting.Series series1 = spectrumFormR.chart.Series[0];
             series1.Points.Clear();

@@ -10,6 +10,14 @@ namespace Dcapture.Tests
             return new PhotonNeutronSeparation(MatrixCSV.EnergySizeMatrix, MatrixCSV.DiscrParamSizeMatrix);
         }
 
+        /// <summary>Top point (energy 200, parameter 800), bottom point (energy 800, parameter 800).</summary>
+        static MatrixCSV SplitAtParameter800(PhotonNeutronSeparation separation)
+        {
+            separation.SetTopPoint(200, 800);
+            separation.SetBottomPoint(800, 800);
+            return new MatrixCSV(separation);
+        }
+
         [Fact]
         public void TheLineRunsThroughBothPoints_AsInTheCommentsExample()
         {
@@ -45,9 +53,7 @@ namespace Dcapture.Tests
         public void RegionsAtoF_ByTheTwoEnergiesAndTheSideOfTheLine()
         {
             PhotonNeutronSeparation separation = NewSeparation();
-            separation.SetTopPoint(200, 800);
-            separation.SetBottomPoint(800, 800);
-            MatrixCSV matrix = new MatrixCSV(separation);
+            MatrixCSV matrix = SplitAtParameter800(separation);
             matrix.AddSample(199, 900);
             matrix.AddSample(100, 10);
             matrix.AddSample(200, 800);
@@ -68,9 +74,7 @@ namespace Dcapture.Tests
         public void ComputeSumOfParticles_RecountsByTheLineAfterAPointMoves()
         {
             PhotonNeutronSeparation separation = NewSeparation();
-            separation.SetTopPoint(200, 800);
-            separation.SetBottomPoint(800, 800);
-            MatrixCSV matrix = new MatrixCSV(separation);
+            MatrixCSV matrix = SplitAtParameter800(separation);
             matrix.AddSample(500, 10);
             Assert.Equal(1ul, matrix.ParticlesInD);
 
