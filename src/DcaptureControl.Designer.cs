@@ -1004,7 +1004,6 @@ namespace Dcapture
             // 
             this.graphControl.Location = new System.Drawing.Point(333, 3);
             this.graphControl.Name = "graphControl";
-            this.graphControl.Size = new System.Drawing.Size(832, 695);
             this.graphControl.TabIndex = 25;
             // 
             // DcaptureControl

@@ -114,6 +114,7 @@ namespace Dcapture
         void EnergyCoefs(int Y, out int energy, out int energyMin, out int energyMax)
         {
             // Before the first draw the zoom fields are still 0, and this divides by zero.
+            Y = Y * BitmapSize / pictureBoxGraph.Height;
             energy = vScrollBarEnergy.Value + (Y * energy_divForActualZoom) / energy_zoomBitmap;
             energyMin = vScrollBarEnergy.Value + ((Y - 5) * energy_divForActualZoom) / energy_zoomBitmap;
             energyMax = vScrollBarEnergy.Value + ((Y + 5) * energy_divForActualZoom) / energy_zoomBitmap;
@@ -121,6 +122,7 @@ namespace Dcapture
 
         int DiscrCoef(int X)
         {
+            X = X * BitmapSize / pictureBoxGraph.Width;
             return hScrollBarDiscrParam.Value + (X * discrParam_divForActualZoom) / discrParam_zoomBitmap;
         }
 
@@ -440,6 +442,7 @@ namespace Dcapture
                 {
                     // Captures from the screen, so the panel must be visible and not covered when
                     // saving.
+                    Application.DoEvents();
                     Bitmap bmp = new Bitmap(panel.Size.Width ,panel.Size.Height);
                     Graphics gfx = Graphics.FromImage(bmp);
 

@@ -150,7 +150,8 @@ namespace Dcapture{
             }
             //Apply Saturation
             uint accumulation = (uint)maxSampleInMainGraph * (uint)args.colorSaturation / 1000;
-            maxNumSamplesInGraph = accumulation;
+            if (!args.redrawOnlySectionPreview)
+                maxNumSamplesInGraph = accumulation;
             // Maps counts up to the saturation level onto the 256 colours; a zero accumulation
             // gives an infinite coefficient, clamped to index 255 below.
             float colorScale1MultyCoeff = (float)colorScale.Length / (float)accumulation;

@@ -17,6 +17,17 @@ namespace Dcapture.Tests
         }
 
         [Fact]
+        public void TheScaledControlHoldsItsZoomBarsAndSaveButton()
+        {
+            using (Host host = new Host())
+            {
+                // "Save to picture" sits at the bottom right, below the energy zoom and beside the parameter zoom.
+                Control graph = host.Find<GraphControl>("graphControl"), save = host.Find<Button>("save_button");
+                Assert.True(graph.ClientRectangle.Contains(graph.RectangleToClient(save.RectangleToScreen(save.ClientRectangle))));
+            }
+        }
+
+        [Fact]
         public void ZoomedPastOneChannelAPixel_PixelsSpanChannelsAndTheMouseFollows()
         {
             using (Host host = new Host())

@@ -53,15 +53,35 @@ namespace Dcapture.Tests
             return (MatrixCSV)typeof(DcaptureControl).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Control);
         }
 
+        /// <summary>What "Open from CSV and add" does once its dialog names a file holding these lines.</summary>
+        public void Open(string field, params string[] lines)
+        {
+            string file = TempFile(lines);
+            try
+            {
+                Matrix(field).AddFromCSV(file, true);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+            typeof(DcaptureControl).GetMethod("ActualizeValues", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Control, new object[] { false, false });
+            Settle();
+        }
+
         public static void Raise(Control control, string method, EventArgs e)
         {
             control.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
         }
 
-        /// <summary>A mouse event of the graph's picture box at picture box pixel (x, y).</summary>
+        /// <summary>
+        /// A mouse event of the graph's picture box over cell (x, y) of its 512x512 grid, given in the
+        /// shown box's own pixels: Mono's font scaling stretches the box past 512.
+        /// </summary>
         public void Mouse(string method, MouseButtons button, int x, int y)
         {
-            Raise(Find<PictureBox>("pictureBoxGraph"), method, new MouseEventArgs(button, 1, x, y, 0));
+            PictureBox box = Find<PictureBox>("pictureBoxGraph");
+            Raise(box, method, new MouseEventArgs(button, 1, (x * box.Width + 511) / 512, (y * box.Height + 511) / 512, 0));
             Settle();
         }
 

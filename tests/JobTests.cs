@@ -143,15 +143,7 @@ namespace Dcapture.Tests
         {
             using (Host host = new Host())
             {
-                string file = Host.TempFile("XRANGE=4095", "YRANGE=4095", "[DATA]", "1000   496    400");
-                try
-                {
-                    host.Matrix("mainMatrix").AddFromCSV(file, true);
-                }
-                finally
-                {
-                    File.Delete(file);
-                }
+                host.Open("mainMatrix", "XRANGE=4095", "YRANGE=4095", "[DATA]", "1000   496    400");
                 TrackBar zoom = host.Find<TrackBar>("trackBarEnergyZoom");
                 zoom.Value = 3;
                 Host.Raise(zoom, "OnScroll", EventArgs.Empty);
@@ -203,7 +195,20 @@ namespace Dcapture.Tests
                 try
                 {
                     using (Bitmap saved = new Bitmap(file))
-                        Assert.Equal(host.Find<Panel>("panel").Size, saved.Size);
+                    using (Bitmap shown = new Bitmap(saved.Width, saved.Height))
+                    {
+                        Panel panel = host.Find<Panel>("panel");
+                        Assert.Equal(panel.Size, saved.Size);
+                        // The graph as the screen shows it once repainted, where the save dialog stood
+                        // too; the picture is taken from one pixel up and left of the panel.
+                        host.Settle();
+                        Point corner = panel.PointToScreen(new Point(-1, -1));
+                        using (Graphics screen = Graphics.FromImage(shown))
+                            screen.CopyFromScreen(corner, Point.Empty, shown.Size);
+                        for (int x = 0; x < shown.Width; x++)
+                            for (int y = 0; y < shown.Height; y++)
+                                Assert.Equal(shown.GetPixel(x, y), saved.GetPixel(x, y));
+                    }
                 }
                 finally
                 {
@@ -225,17 +230,11 @@ namespace Dcapture.Tests
         {
             using (Host host = new Host())
             {
-                string file = Host.TempFile("XRANGE=4095", "YRANGE=4095", "[DATA]",
+                host.Open("mainMatrix", "XRANGE=4095", "YRANGE=4095", "[DATA]",
                     "100    400    1", "400    100    2", "400    3000   3", "900    50     4");
-                try
-                {
-                    host.Matrix("mainMatrix").AddFromCSV(file, true);
-                }
-                finally
-                {
-                    File.Delete(file);
-                }
                 SetPoints(host);
+                // Setting a point redraws only the lines; the colour scale keeps the counts' maximum.
+                Assert.Equal("4", host.Text("labelColor4"));
 
                 string left = host.Text("textBoxSumParticlesBottomLeft"), right = host.Text("textBoxSumParticlesBottomRight");
                 Assert.Contains("A = 0", left);
@@ -258,15 +257,7 @@ namespace Dcapture.Tests
         {
             using (Host host = new Host())
             {
-                string file = Host.TempFile("XRANGE=4095", "YRANGE=4095", "[DATA]", "200    150    5", "600    30     9");
-                try
-                {
-                    host.Matrix("mainMatrix").AddFromCSV(file, true);
-                }
-                finally
-                {
-                    File.Delete(file);
-                }
+                host.Open("mainMatrix", "XRANGE=4095", "YRANGE=4095", "[DATA]", "200    150    5", "600    30     9");
                 CheckBox red = host.Find<CheckBox>("sectionPreviewR_checkBox");
                 red.Checked = true;
                 host.Settle();
@@ -298,15 +289,7 @@ namespace Dcapture.Tests
         {
             using (Host host = new Host())
             {
-                string file = Host.TempFile("XRANGE=4095", "YRANGE=4095", "[DATA]", "150    10     2", "150    900    3", "300    20     4");
-                try
-                {
-                    host.Matrix("mainMatrix").AddFromCSV(file, true);
-                }
-                finally
-                {
-                    File.Delete(file);
-                }
+                host.Open("mainMatrix", "XRANGE=4095", "YRANGE=4095", "[DATA]", "150    10     2", "150    900    3", "300    20     4");
                 host.Find<CheckBox>("showBothSpectra_checkBox").Checked = true;
                 SpectrumForm spectra = Application.OpenForms.OfType<SpectrumForm>().Single();
                 DataPointCollection points = spectra.chart.Series[0].Points;
