@@ -66,17 +66,17 @@ namespace Dcapture.Tests
             using (Host host = new Host())
             {
                 MatrixCSV main = host.Matrix("mainMatrix");
-                string file = Host.TempFile("XRANGE=4095", "YRANGE=4095", "[DATA]", "300    40     5");
+                string[] lines = { "XRANGE=4095", "YRANGE=4095", "[DATA]", "300    40     5" };
                 string saved = Path.GetTempFileName();
                 try
                 {
-                    // "Open from CSV and add" and "Save to CSV" hand their dialog's file name to these.
-                    main.AddFromCSV(file, true);
-                    main.AddFromCSV(file, true);
-                    host.Matrix("shadowMatrix").AddFromCSV(file, true);
+                    host.Open("mainMatrix", lines);
+                    host.Open("mainMatrix", lines);
+                    host.Open("shadowMatrix", lines);
                     host.Find<Button>("AddShadow_button").PerformClick();
                     Assert.Equal(15u, main[40, 300]);
                     Assert.Equal("15", host.Text("totalSamplesMain_label"));
+                    // "Save to CSV" hands its dialog's file name to this.
                     main.SaveToCSV(saved);
                     Assert.Equal("300    40     15", File.ReadAllLines(saved)[3]);
 
@@ -86,7 +86,6 @@ namespace Dcapture.Tests
                 }
                 finally
                 {
-                    File.Delete(file);
                     File.Delete(saved);
                 }
             }
@@ -97,18 +96,8 @@ namespace Dcapture.Tests
         {
             using (Host host = new Host())
             {
-                string file = Host.TempFile("XRANGE=4095", "YRANGE=4095", "[DATA]", "800    400    3");
-                string shadowOnly = Host.TempFile("XRANGE=4095", "YRANGE=4095", "[DATA]", "1600   800    2");
-                try
-                {
-                    host.Matrix("mainMatrix").AddFromCSV(file, true);
-                    host.Matrix("shadowMatrix").AddFromCSV(shadowOnly, true);
-                }
-                finally
-                {
-                    File.Delete(file);
-                    File.Delete(shadowOnly);
-                }
+                host.Open("mainMatrix", "XRANGE=4095", "YRANGE=4095", "[DATA]", "800    400    3");
+                host.Open("shadowMatrix", "XRANGE=4095", "YRANGE=4095", "[DATA]", "1600   800    2");
                 host.Find<Button>("AddMain_button").PerformClick();
                 Assert.Equal(3u, host.Matrix("shadowMatrix")[400, 800]);
                 Assert.Equal("5", host.Text("totalSamplesShadow_label"));
