@@ -87,6 +87,8 @@ namespace Dcapture
                 this.UDPstop_button.Enabled = true;
                 this.label_UDPstate.ForeColor = System.Drawing.Color.ForestGreen;
                 this.label_UDPstate.Text = "RUNNING";
+                // The receiver's counters start again from 0, and so do the speeds.
+                prevCatchedPackets = prevCatchedSamples = prevLostPackets = prevSamplesOutOfMatrix = 0;
             }
             else if (message == UDPreceiver.UDPreceiverMessageEnum.stopped)
             {
@@ -134,6 +136,7 @@ namespace Dcapture
             catch (Exception exeption)
             {
                 MessageBox.Show(exeption.Message);
+                return;
             }
 
             // The UI shows STARTING here. RUNNING or STOPPED is set later by the receiver's

@@ -220,10 +220,9 @@ private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
                            
             
             // The gap check runs only after the first packet of a run has set the reference
-            // number; oldUDPpacketNumberSet is true until then. The subtraction is unsigned, so a
-            // number that goes backwards or repeats wraps to a large count, e.g. 5 after 9 adds
-            // 4294967291 lost packets.
-            if ((UDPpacketNumber != oldUDPpacketNumber + 1) && (oldUDPpacketNumberSet == false))
+            // number; oldUDPpacketNumberSet is true until then. A number that goes backwards or
+            // repeats counts no loss; it only moves the reference.
+            if ((UDPpacketNumber > oldUDPpacketNumber + 1) && (oldUDPpacketNumberSet == false))
             {
                         //packet lost
                         UInt32 numberOfLostPackets = (UDPpacketNumber - (oldUDPpacketNumber + 1));
@@ -525,66 +524,70 @@ private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         public void AddFromCSV(string fileName, bool swapXandYaxe)
         {
 
-            StreamReader sr = new StreamReader(fileName);
-            string[] strTemp;
+            using (StreamReader sr = new StreamReader(fileName))
+            {
+                string[] strTemp;
 
 
-            strTemp = sr.ReadLine().Split('=');
-            string[] s2 = sr.ReadLine().Split('=');
-            string s3 = sr.ReadLine();
-            if (strTemp[0] != "XRANGE" || s2[0] != "YRANGE" || s3 != "[DATA]")
-                throw new Exception("Bad text on line 1 or 2 or 3. Expected is XRANGE or YRANGE or [DATA]");
+                strTemp = sr.ReadLine().Split('=');
+                string[] s2 = sr.ReadLine().Split('=');
+                string s3 = sr.ReadLine();
+                if (strTemp[0] != "XRANGE" || s2[0] != "YRANGE" || s3 != "[DATA]")
+                    throw new Exception("Bad text on line 1 or 2 or 3. Expected is XRANGE or YRANGE or [DATA]");
 
 
 
-            int numberOfRows = Convert.ToInt32(s2[1]);
-            int numberOfColumns = Convert.ToInt32(strTemp[1]);
-            // With swapping, file rows are checked against matrix rows and columns against matrix
-            // columns; without it the comparison is crossed. Points are only counted here;
-            // individual coordinates are not range checked before indexing.
-            if (swapXandYaxe && (numberOfRows > matrix.GetLength(0) || numberOfColumns > matrix.GetLength(1))
-                || !swapXandYaxe && (numberOfRows > matrix.GetLength(1) || numberOfColumns > matrix.GetLength(0)))
-                throw new Exception("Internal matrix is smaller than matrix in CSV file.");
+                int numberOfRows = Convert.ToInt32(s2[1]);
+                int numberOfColumns = Convert.ToInt32(strTemp[1]);
+                // With swapping, file rows are checked against matrix rows and columns against matrix
+                // columns; without it the comparison is crossed. Points are only counted here;
+                // individual coordinates are not range checked before indexing.
+                if (swapXandYaxe && (numberOfRows > matrix.GetLength(0) || numberOfColumns > matrix.GetLength(1))
+                    || !swapXandYaxe && (numberOfRows > matrix.GetLength(1) || numberOfColumns > matrix.GetLength(0)))
+                    throw new Exception("Internal matrix is smaller than matrix in CSV file.");
 
         
 
-            while (!sr.EndOfStream)
-            {
-                char[] delimiterChars = { ' ' };
-                string[] pixelCSV = sr.ReadLine().Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
-
-                // Each data line is the first file column, the second, then the count; SaveToCSV
-                // writes energy first, so reading back without swapping puts energy in y and the
-                // parameter in x.
-                int y =         Convert.ToInt32(pixelCSV[0]); 
-                int x =       Convert.ToInt32(pixelCSV[1]);
-                UInt32 count =         Convert.ToUInt32(pixelCSV[2]);
-
-                // Zero counts are skipped so they do not raise the furthermost-sample bounds.
-                if (count != 0)  //we can add 2**32 counts
+                while (!sr.EndOfStream)
                 {
+                    char[] delimiterChars = { ' ' };
+                    string[] pixelCSV = sr.ReadLine().Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
+                    // A blank line, such as one at the end of the file, holds no point.
+                    if (pixelCSV.Length == 0) continue;
 
-                    if (swapXandYaxe)
+                    // Each data line is the first file column, the second, then the count; SaveToCSV
+                    // writes energy first, so reading back without swapping puts energy in y and the
+                    // parameter in x.
+                    int y =         Convert.ToInt32(pixelCSV[0]); 
+                    int x =       Convert.ToInt32(pixelCSV[1]);
+                    UInt32 count =         Convert.ToUInt32(pixelCSV[2]);
+
+                    // Zero counts are skipped so they do not raise the furthermost-sample bounds.
+                    if (count != 0)  //we can add 2**32 counts
                     {
-                        int tmp = x;
-                        x = y;
-                        y = tmp;
+
+                        if (swapXandYaxe)
+                        {
+                            int tmp = x;
+                            x = y;
+                            y = tmp;
+                        }
+
+                        // The count cell is 32-bit and adds without an overflow check.
+                        matrix[y, x] += count;
+                        totalSamples += count;
+
+                        furthermostSampleDiscrParam = Math.Max(y, furthermostSampleDiscrParam);
+                        furthermostSampleEnergy = Math.Max(x, furthermostSampleEnergy);
+
+                        AddParticlesToSum(x, y, count);
                     }
 
-                    // The count cell is 32-bit and adds without an overflow check.
-                    matrix[y, x] += count;
-                    totalSamples += count;
-
-                    furthermostSampleDiscrParam = Math.Max(y, furthermostSampleDiscrParam);
-                    furthermostSampleEnergy = Math.Max(x, furthermostSampleEnergy);
-
-                    AddParticlesToSum(x, y, count);
                 }
 
+
+                sr.Close();
             }
-
-
-            sr.Close();
             isChanged = true;
 
         }
@@ -596,53 +599,55 @@ private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         public void SaveToCSV(string fileName)
         {
 
-            StreamWriter sw = new StreamWriter(fileName);
+            using (StreamWriter sw = new StreamWriter(fileName))
+            {
 
 
-            /* vypada nasledujicim zpusobem:
+                /* vypada nasledujicim zpusobem:
 
-             XRANGE=4095
-YRANGE=1023
-[DATA]
-0      459    1
-0      722    1
-0      880    1
-0      1081   2
-0      1130   1
-0      1420   1
+                 XRANGE=4095
+    YRANGE=1023
+    [DATA]
+    0      459    1
+    0      722    1
+    0      880    1
+    0      1081   2
+    0      1130   1
+    0      1420   1
 
-        ...
+            ...
 
-4095   3645   1
-4000   3667   1
-4000   3678   1
+    4095   3645   1
+    4000   3667   1
+    4000   3678   1
 
-             * Soubor organizovan sloupcove 
-             * XRANGE = maximalni pocet radku
-             * YRANGE = maximalni pocet sloupcu
-             * 
-             * nasledujici text [DATA] uvadi zacatek dat. 
-             * Dale nasleduje informace o poctu zaznamenanych impulsu, kazdy na extra radku. 
-             * Tento text obsahuje tri sloupce oddelenych mezerama a prvni 2 sloupce urcuji souradnice v XRANGE a YRANGE. 
-             * Treti sloupec je pocet zaznamenanych impulsu na teto pozici.
-             */
-
-
-            sw.WriteLine("XRANGE=" + (EnergySizeMatrix - 1).ToString());
-            sw.WriteLine("YRANGE=" + (DiscrParamSizeMatrix - 1).ToString());
-            sw.WriteLine("[DATA]");
+                 * Soubor organizovan sloupcove 
+                 * XRANGE = maximalni pocet radku
+                 * YRANGE = maximalni pocet sloupcu
+                 * 
+                 * nasledujici text [DATA] uvadi zacatek dat. 
+                 * Dale nasleduje informace o poctu zaznamenanych impulsu, kazdy na extra radku. 
+                 * Tento text obsahuje tri sloupce oddelenych mezerama a prvni 2 sloupce urcuji souradnice v XRANGE a YRANGE. 
+                 * Treti sloupec je pocet zaznamenanych impulsu na teto pozici.
+                 */
 
 
-            // Rows are written energy first, one line per nonzero cell, in the same layout
-            // AddFromCSV expects when swapping is on.
-            for (int x = 0; x < EnergySizeMatrix; x++)
-                for (int y = 0; y < DiscrParamSizeMatrix; y++)
-                {
-                    if (matrix[y, x] != 0)
-                        sw.WriteLine(x.ToString().PadRight(7) + y.ToString().PadRight(7) + matrix[y, x]);
-                }
+                sw.WriteLine("XRANGE=" + (EnergySizeMatrix - 1).ToString());
+                sw.WriteLine("YRANGE=" + (DiscrParamSizeMatrix - 1).ToString());
+                sw.WriteLine("[DATA]");
 
-            sw.Close();
+
+                // Rows are written energy first, one line per nonzero cell, in the same layout
+                // AddFromCSV expects when swapping is on.
+                for (int x = 0; x < EnergySizeMatrix; x++)
+                    for (int y = 0; y < DiscrParamSizeMatrix; y++)
+                    {
+                        if (matrix[y, x] != 0)
+                            sw.WriteLine(x.ToString().PadRight(7) + y.ToString().PadRight(7) + matrix[y, x]);
+                    }
+
+                sw.Close();
+            }
 
 
         }

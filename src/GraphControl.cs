@@ -302,7 +302,9 @@ namespace Dcapture
         /// </summary>
         void RedrawGraph_PartB(Image graph)
         {
+            Image previousGraph = pictureBoxGraph.Image;
             pictureBoxGraph.Image = graph;
+            if (previousGraph != null) previousGraph.Dispose();
 
             //nastaveni scrollbar
             int y_max_endIndex = Math.Max(mainMatrix.FurthermostSampleEnergy, shadowMatrix.FurthermostSampleEnergy);
@@ -314,7 +316,9 @@ namespace Dcapture
             if (verticalScrollMaxRange == 0)
             {
                 // When everything fits in view, the position is reset to 0, so the labels and
-                // coordinates start at the matrix origin.
+                // coordinates start at the matrix origin; an image drawn from another position is
+                // drawn again.
+                if (positionEnergy != 0) RedrawGraphRequest(false);
                 this.vScrollBarEnergy.Value = 0;
                 this.vScrollBarEnergy.Enabled = false;
             }
@@ -326,6 +330,13 @@ namespace Dcapture
                 this.vScrollBarEnergy.Maximum = verticalScrollMaxRange + verticalScrollLargeChange;
                 this.vScrollBarEnergy.LargeChange = verticalScrollLargeChange;
                 this.vScrollBarEnergy.SmallChange = verticalScrollSmallChange;
+                // A window past the matrix end was drawn shifted back inside it; the position
+                // moves to the range's end and is drawn again from there.
+                if (positionEnergy + energy_endIndex > MatrixCSV.EnergySizeMatrix)
+                {
+                    RedrawGraphRequest(false);
+                    this.vScrollBarEnergy.Value = verticalScrollMaxRange;
+                }
             }
 
             int x_max_endIndex = Math.Max(mainMatrix.FurthermostSampleDiscrParam, shadowMatrix.FurthermostSampleDiscrParam);
@@ -335,6 +346,7 @@ namespace Dcapture
 
             if (horizontalScrollMaxRange == 0)
             {
+                if (positionDiscrParam != 0) RedrawGraphRequest(false);
                 this.hScrollBarDiscrParam.Value = 0;
                 this.hScrollBarDiscrParam.Enabled = false;
             }
@@ -344,6 +356,11 @@ namespace Dcapture
                 this.hScrollBarDiscrParam.Maximum = horizontalScrollMaxRange + horizontalScrollLargeChange;
                 this.hScrollBarDiscrParam.LargeChange = horizontalScrollLargeChange;
                 this.hScrollBarDiscrParam.SmallChange = horizontalScrollSmallChange;
+                if (positionDiscrParam + discrParam_endIndex > MatrixCSV.DiscrParamSizeMatrix)
+                {
+                    RedrawGraphRequest(false);
+                    this.hScrollBarDiscrParam.Value = horizontalScrollMaxRange;
+                }
             }
 
             //mereni vyrovnane ve 4 dilcich
@@ -431,30 +448,33 @@ namespace Dcapture
 
         private void save_button_Click(object sender, EventArgs e)
         {
-            SaveFileDialog dialog = new SaveFileDialog();
-            dialog.OverwritePrompt = true;
-            dialog.FileName = graphName_textBox.Text;
-            dialog.InitialDirectory = Application.StartupPath;
-            dialog.Filter = "PNG files (*.png)|*.png";
-            if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            using (SaveFileDialog dialog = new SaveFileDialog())
             {
-                try
+                dialog.OverwritePrompt = true;
+                dialog.FileName = graphName_textBox.Text;
+                dialog.InitialDirectory = Application.StartupPath;
+                dialog.Filter = "PNG files (*.png)|*.png";
+                if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
-                    // Captures from the screen, so the panel must be visible and not covered when
-                    // saving.
-                    Application.DoEvents();
-                    Bitmap bmp = new Bitmap(panel.Size.Width ,panel.Size.Height);
-                    Graphics gfx = Graphics.FromImage(bmp);
+                    try
+                    {
+                        // Captures from the screen, so the panel must be visible and not covered when
+                        // saving.
+                        Application.DoEvents();
+                        using (Bitmap bmp = new Bitmap(panel.Size.Width ,panel.Size.Height))
+                        using (Graphics gfx = Graphics.FromImage(bmp))
+                        {
+                            Point point = panel.PointToScreen(new Point(0, 0));
 
-                    Point point = panel.PointToScreen(new Point(0, 0));
-
-                    //konstanty "-1" jsou pro jemne posunuti snimku z obrazovky
-                    gfx.CopyFromScreen(point.X - 1, point.Y - 1, 0, 0, panel.Size, CopyPixelOperation.SourceCopy);
-                    bmp.Save(dialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
-                }
-                catch (Exception exception)
-                {
-                    MessageBox.Show(exception.Message);
+                            //konstanty "-1" jsou pro jemne posunuti snimku z obrazovky
+                            gfx.CopyFromScreen(point.X - 1, point.Y - 1, 0, 0, panel.Size, CopyPixelOperation.SourceCopy);
+                            bmp.Save(dialog.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                        }
+                    }
+                    catch (Exception exception)
+                    {
+                        MessageBox.Show(exception.Message);
+                    }
                 }
             }
         }

@@ -156,7 +156,8 @@ namespace Dcapture{
             // gives an infinite coefficient, clamped to index 255 below.
             float colorScale1MultyCoeff = (float)colorScale.Length / (float)accumulation;
             // Scales shadow counts to 0..128 before clamping; later halved and offset so the
-            // overlay stays in light grey 128..255.
+            // overlay stays in grey 128..192, where even its densest cells show on the white
+            // background.
             float colorScale2MultyCoeff = 128.0f / (float)maxSampleInShadowGraph;
 
 
@@ -244,6 +245,7 @@ namespace Dcapture{
             {
                 // Snapshot taken before the lines are drawn, so a preview redraw starts without
                 // the old marker lines.
+                if (bitmapPrevious != null) bitmapPrevious.Dispose();
                 bitmapPrevious = (Bitmap)bitmapNew.Clone();
             }
 
@@ -316,8 +318,9 @@ namespace Dcapture{
             bitmapNew.UnlockBits(bitmapData);
 
             //return 512x512 part of bitmap, depending on "zoom" parameter
-            return bitmapNew.Clone(new Rectangle(0, 0, bitmapNew.Width / args.discrParam_zoomBitmap, bitmapNew.Height / args.energy_zoomBitmap),
-                                   System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+            using (bitmapNew)
+                return bitmapNew.Clone(new Rectangle(0, 0, bitmapNew.Width / args.discrParam_zoomBitmap, bitmapNew.Height / args.energy_zoomBitmap),
+                                       System.Drawing.Imaging.PixelFormat.Format24bppRgb);
         }
 
     }

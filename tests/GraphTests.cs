@@ -60,6 +60,26 @@ namespace Dcapture.Tests
         }
 
         [Fact]
+        public void ScrolledToTheMatrixEndAndZoomedOut_TheViewAndItsLabelsMoveBackInside()
+        {
+            using (Host host = new Host())
+            {
+                host.Open("mainMatrix", "XRANGE=4095", "YRANGE=4095", "[DATA]", "4000   0      1");
+                Zoom(host, 3);
+                VScrollBar scroll = host.Find<VScrollBar>("vScrollBarEnergy");
+                scroll.Value = 3584;
+                Host.Raise(scroll, "OnScroll", new ScrollEventArgs(ScrollEventType.ThumbPosition, 3584));
+                host.Settle();
+
+                // 1024 channels from 3584 would pass 4096: the view starts at 3072.
+                Zoom(host, 2);
+                Assert.Equal("3072", host.Text("labelEnergy0"));
+                Assert.Equal("4096", host.Text("labelEnergy4"));
+                Assert.Equal(3072, scroll.Value);
+            }
+        }
+
+        [Fact]
         public void AWindowPastTheMatrixEnd_IsShiftedBackInside()
         {
             PhotonNeutronSeparation separation = new PhotonNeutronSeparation(MatrixCSV.EnergySizeMatrix, MatrixCSV.DiscrParamSizeMatrix);

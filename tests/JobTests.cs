@@ -54,8 +54,20 @@ namespace Dcapture.Tests
                 Assert.Equal(1u, host.Matrix("mainMatrix")[40, 300]);
                 Assert.Equal(1u, host.Matrix("mainMatrix")[40, 4095]);
 
+                // A repeated number is no loss.
+                Host.Send(port, 10);
+                Assert.True(Host.Pump(() => caught.Text == "3"));
+                Assert.Equal("2", host.Text("lostPackets_label"));
+
                 host.Find<Button>("UDPstop_button").PerformClick();
                 Assert.Equal("STOPPING", host.Text("label_UDPstate"));
+                Assert.True(Host.Pump(() => state.Text == "STOPPED"));
+
+                // A new run counts, and its speeds start, from 0.
+                host.Find<Button>("UDPstart_button").PerformClick();
+                Assert.True(Host.Pump(() => caught.Text == "0"));
+                Assert.Equal("0", host.Text("label_speedCatchedPackets"));
+                host.Find<Button>("UDPstop_button").PerformClick();
                 Assert.True(Host.Pump(() => state.Text == "STOPPED"));
             }
         }
@@ -66,7 +78,7 @@ namespace Dcapture.Tests
             using (Host host = new Host())
             {
                 MatrixCSV main = host.Matrix("mainMatrix");
-                string[] lines = { "XRANGE=4095", "YRANGE=4095", "[DATA]", "300    40     5" };
+                string[] lines = { "XRANGE=4095", "YRANGE=4095", "[DATA]", "300    40     5", "" };
                 string saved = Path.GetTempFileName();
                 try
                 {
@@ -167,6 +179,14 @@ namespace Dcapture.Tests
                 host.Mouse("OnMouseMove", MouseButtons.None, 600, 10);
                 Assert.Equal("", host.Text("energy_label"));
                 Assert.Equal("", host.Text("mainMatrixImpulseCount_label"));
+
+                // Zoomed out until the data fits, the view goes back to energy 0: row 250 is energy 1000.
+                saturation.Value = 1000;
+                zoom.Value = 1;
+                Host.Raise(zoom, "OnScroll", EventArgs.Empty);
+                host.Settle();
+                Assert.Equal("0", host.Text("labelEnergy0"));
+                Assert.Equal(Color.Yellow.ToArgb(), ((Bitmap)host.Find<PictureBox>("pictureBoxGraph").Image).GetPixel(62, 250).ToArgb());
             }
         }
 
