@@ -52,8 +52,8 @@ namespace Dcapture
         {
             InitializeComponent();
 
-            panel.MouseWheel += new MouseEventHandler(panel1_MouseWheel);
-            graphName_textBox.MouseWheel += new MouseEventHandler(panel1_MouseWheel);
+            panel.MouseWheel += new MouseEventHandler(panel_MouseWheel);
+            graphName_textBox.MouseWheel += new MouseEventHandler(panel_MouseWheel);
 
             bwGraphDrawer.DoWork += bwGraphDrawer_DoWork;
             bwGraphDrawer.RunWorkerCompleted += bwGraphDrawer_RunWorkerCompleted;
@@ -62,7 +62,7 @@ namespace Dcapture
             bwGraphDrawerWait.RunWorkerCompleted += bwGraphDrawerWait_RunWorkerCompleted;
         }
 
-        void panel1_MouseWheel(object sender, MouseEventArgs e)
+        void panel_MouseWheel(object sender, MouseEventArgs e)
         {
             // Wheel up gives a negative direction. For the scroll bars that moves toward lower
             // indices; for the zoom bars it is negated, so wheel up zooms in.
@@ -249,7 +249,7 @@ namespace Dcapture
             {
                 RedrawGraphRequest_redrawWholeGraph = false;
                 RedrawGraphRequest_storage = false;
-                RedrawGraph_PartA(redrawOnlySectionPreview);
+                StartDrawingGraph(redrawOnlySectionPreview);
             }
         }
 
@@ -257,7 +257,7 @@ namespace Dcapture
         /// Must run on the UI thread. It reads control values and snapshots them into args, so the
         /// worker never touches controls.
         /// </summary>
-        void RedrawGraph_PartA(bool redrawOnlySectionPreview)
+        void StartDrawingGraph(bool redrawOnlySectionPreview)
         {
             // Set before starting the worker, so requests arriving meanwhile are queued instead of
             // calling RunWorkerAsync on a busy worker, which would throw.
@@ -270,7 +270,7 @@ namespace Dcapture
             positionEnergy = vScrollBarEnergy.Value;
             positionDiscrParam = hScrollBarDiscrParam.Value;
 
-            GraphDrawer.GrawGraphArguments args = new GraphDrawer.GrawGraphArguments();
+            GraphDrawer.DrawGraphArguments args = new GraphDrawer.DrawGraphArguments();
             args.positionDiscrParam = positionDiscrParam;
             args.discrParam_endIndex = discrParam_endIndex;
             args.discrParam_divForActualZoom = discrParam_divForActualZoom;
@@ -288,19 +288,19 @@ namespace Dcapture
 
         void bwGraphDrawer_DoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = graphicDrawer.DrawGraph((GraphDrawer.GrawGraphArguments)e.Argument);
+            e.Result = graphicDrawer.DrawGraph((GraphDrawer.DrawGraphArguments)e.Argument);
         }
 
         void bwGraphDrawer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            RedrawGraph_PartB((Image)e.Result);
+            ShowDrawnGraph((Image)e.Result);
         }
 
         /// <summary>
         /// Runs on the UI thread, in the completion handler. Scrollbar ranges are recomputed from
         /// the zoom used for this image, so they follow each zoom change.
         /// </summary>
-        void RedrawGraph_PartB(Image graph)
+        void ShowDrawnGraph(Image graph)
         {
             Image previousGraph = pictureBoxGraph.Image;
             pictureBoxGraph.Image = graph;
@@ -409,7 +409,7 @@ namespace Dcapture
             {
                 // A pending whole-graph request turns into a full redraw; otherwise only the
                 // section preview is redrawn.
-                RedrawGraph_PartA(!RedrawGraphRequest_redrawWholeGraph);
+                StartDrawingGraph(!RedrawGraphRequest_redrawWholeGraph);
                 RedrawGraphRequest_redrawWholeGraph = false;
                 RedrawGraphRequest_storage = false;
             }

@@ -8,7 +8,7 @@ using Dcapture.Properties;
 namespace Dcapture{
     public class GraphDrawer
     {
-         public struct GrawGraphArguments
+         public struct DrawGraphArguments
         {
             //---------Discr Param
             public int positionDiscrParam;
@@ -80,7 +80,7 @@ namespace Dcapture{
         /// Maps a matrix energy index to a bitmap row; returns -1 for indices before the window, so
         /// callers must range-check before writing.
         /// </summary>
-        private int ComputeEnergyCoords(int coordInMatrix, GrawGraphArguments args)
+        private int ComputeEnergyCoords(int coordInMatrix, DrawGraphArguments args)
         {
             int coordInBitmap = -1;
 
@@ -93,7 +93,7 @@ namespace Dcapture{
             return coordInBitmap;
         }
         
-        public Image DrawGraph(GrawGraphArguments args)
+        public Image DrawGraph(DrawGraphArguments args)
         {
             uint[,] mainGraph = (uint[,])zeroMatrix.Clone();
             uint[,] shadowGraph = (uint[,])zeroMatrix.Clone();
@@ -180,9 +180,8 @@ namespace Dcapture{
                 System.Drawing.Imaging.ImageLockMode.ReadWrite,
                 System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
-            // Holds the row stride in bytes, not bytes per pixel; each pixel is 3 bytes at x*3
-            // within row y*stride.
-            int bytesPerPixel = bitmapData.Stride;
+            // Each pixel is 3 bytes at x*3 within row y*stride.
+            int stride = bitmapData.Stride;
 
             unsafe
             {
@@ -202,9 +201,9 @@ namespace Dcapture{
                                 index /= 2;
                                 index += 128;
                                 // 24bpp data is stored B, G, R in memory.
-                                pointerToBmpData[j * 3 + (i * bytesPerPixel)] = shadowB = (byte)index;
-                                pointerToBmpData[j * 3 + (i * bytesPerPixel) + 1] = shadowG = (byte)index;
-                                pointerToBmpData[j * 3 + (i * bytesPerPixel) + 2] = shadowR = (byte)index;
+                                pointerToBmpData[j * 3 + (i * stride)] = shadowB = (byte)index;
+                                pointerToBmpData[j * 3 + (i * stride) + 1] = shadowG = (byte)index;
+                                pointerToBmpData[j * 3 + (i * stride) + 2] = shadowR = (byte)index;
                             }
                             if (mainGraph[j, i] != 0)
                             {
@@ -212,15 +211,15 @@ namespace Dcapture{
                                 index = Math.Max(0, Math.Min(255, index));
                                 if (mainGraph[j, i] <= accumulation)
                                 {
-                                    pointerToBmpData[j * 3 + (i * bytesPerPixel)] = colorScale[index].B;
-                                    pointerToBmpData[j * 3 + (i * bytesPerPixel) + 1] = colorScale[index].G;
-                                    pointerToBmpData[j * 3 + (i * bytesPerPixel) + 2] = colorScale[index].R;
+                                    pointerToBmpData[j * 3 + (i * stride)] = colorScale[index].B;
+                                    pointerToBmpData[j * 3 + (i * stride) + 1] = colorScale[index].G;
+                                    pointerToBmpData[j * 3 + (i * stride) + 2] = colorScale[index].R;
                                 }
                                 else
                                 {
-                                    pointerToBmpData[j * 3 + (i * bytesPerPixel)] = 255;
-                                    pointerToBmpData[j * 3 + (i * bytesPerPixel) + 1] = 255;
-                                    pointerToBmpData[j * 3 + (i * bytesPerPixel) + 2] = 255;
+                                    pointerToBmpData[j * 3 + (i * stride)] = 255;
+                                    pointerToBmpData[j * 3 + (i * stride) + 1] = 255;
+                                    pointerToBmpData[j * 3 + (i * stride) + 2] = 255;
                                 }
                             }
                             // In the above style the grey shadow overwrites the main colour just
@@ -228,9 +227,9 @@ namespace Dcapture{
                             if (args.shadowMatrixDrawingStyle == GraphControl.ShadowMatrixDrawingStyle.above &&
                                 shadowGraph[j, i] != 0)
                             {
-                                pointerToBmpData[j * 3 + (i * bytesPerPixel)] = shadowB;
-                                pointerToBmpData[j * 3 + (i * bytesPerPixel) + 1] = shadowG;
-                                pointerToBmpData[j * 3 + (i * bytesPerPixel) + 2] = shadowR;
+                                pointerToBmpData[j * 3 + (i * stride)] = shadowB;
+                                pointerToBmpData[j * 3 + (i * stride) + 1] = shadowG;
+                                pointerToBmpData[j * 3 + (i * stride) + 2] = shadowR;
 
                             }
 
@@ -257,7 +256,7 @@ namespace Dcapture{
                 System.Drawing.Imaging.ImageLockMode.ReadWrite,
                 System.Drawing.Imaging.PixelFormat.Format24bppRgb);
 
-            bytesPerPixel = bitmapData.Stride;
+            stride = bitmapData.Stride;
 
             unsafe
             {
@@ -268,18 +267,18 @@ namespace Dcapture{
                 if (y < 512 && y >= 0)
                     for (int x = 0; x < 512; x++)
                     {
-                        pointerToBmpData[x * 3 + (y * bytesPerPixel)] = 255;
-                        pointerToBmpData[x * 3 + (y * bytesPerPixel) + 1] = 0;
-                        pointerToBmpData[x * 3 + (y * bytesPerPixel) + 2] = 0;
+                        pointerToBmpData[x * 3 + (y * stride)] = 255;
+                        pointerToBmpData[x * 3 + (y * stride) + 1] = 0;
+                        pointerToBmpData[x * 3 + (y * stride) + 2] = 0;
                     }
 
                 y = ComputeEnergyCoords(photonNeutronSeparation.EnergyOfBottomLine, args);
                 if (y < 512 && y >= 0)
                     for (int x = 0; x < 512; x++)
                     {
-                        pointerToBmpData[x * 3 + (y * bytesPerPixel)] = 255;
-                        pointerToBmpData[x * 3 + (y * bytesPerPixel) + 1] = 0;
-                        pointerToBmpData[x * 3 + (y * bytesPerPixel) + 2] = 0;
+                        pointerToBmpData[x * 3 + (y * stride)] = 255;
+                        pointerToBmpData[x * 3 + (y * stride) + 1] = 0;
+                        pointerToBmpData[x * 3 + (y * stride) + 2] = 0;
                     }
 
                 //draw separating line
@@ -296,9 +295,9 @@ namespace Dcapture{
                         int x = (line - args.positionDiscrParam) / args.discrParam_divForActualZoom;
                         if (x < 512 && x >= 0)
                         {
-                            pointerToBmpData[x * 3 + (k * bytesPerPixel)] = 255;
-                            pointerToBmpData[x * 3 + (k * bytesPerPixel) + 1] = 0;
-                            pointerToBmpData[x * 3 + (k * bytesPerPixel) + 2] = 0;
+                            pointerToBmpData[x * 3 + (k * stride)] = 255;
+                            pointerToBmpData[x * 3 + (k * stride) + 1] = 0;
+                            pointerToBmpData[x * 3 + (k * stride) + 2] = 0;
                         }
                     }
                 }
@@ -308,9 +307,9 @@ namespace Dcapture{
                 if (y < 512 && y >= 0)
                     for (int x = 0; x < 512; x++)
                     {
-                        pointerToBmpData[x * 3 + (y * bytesPerPixel)] = 0;
-                        pointerToBmpData[x * 3 + (y * bytesPerPixel) + 1] = 0;
-                        pointerToBmpData[x * 3 + (y * bytesPerPixel) + 2] = 255;
+                        pointerToBmpData[x * 3 + (y * stride)] = 0;
+                        pointerToBmpData[x * 3 + (y * stride) + 1] = 0;
+                        pointerToBmpData[x * 3 + (y * stride) + 2] = 255;
                     }
             }//end unsafe
 

@@ -86,7 +86,7 @@ namespace Dcapture.Tests
             MatrixCSV main = new MatrixCSV(separation);
             main.sectionPreviewR = 3600;
             GraphDrawer drawer = new GraphDrawer(9, main, new MatrixCSV(separation), separation);
-            GraphDrawer.GrawGraphArguments args = new GraphDrawer.GrawGraphArguments();
+            GraphDrawer.DrawGraphArguments args = new GraphDrawer.DrawGraphArguments();
             args.positionEnergy = 4000;
             args.energy_endIndex = 512;
             args.energy_divForActualZoom = 1;
