@@ -1020,7 +1020,7 @@ namespace Dcapture
             this.Controls.Add(this.groupBox1);
             this.Name = "DcaptureControl";
             this.Size = new System.Drawing.Size(1169, 820);
-            this.Load += new System.EventHandler(this.MainForm_Load);
+            this.Load += new System.EventHandler(this.DcaptureControl_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.portNumber_numericUpDown)).EndInit();

@@ -133,9 +133,9 @@ namespace Dcapture
             {
                 udpReceiver.Start((int)portNumber_numericUpDown.Value);
             }
-            catch (Exception exeption)
+            catch (Exception exception)
             {
-                MessageBox.Show(exeption.Message);
+                MessageBox.Show(exception.Message);
                 return;
             }
 
@@ -453,7 +453,7 @@ namespace Dcapture
             ActualizeValues(false, false);
         }
 
-        private void MainForm_Load(object sender, EventArgs e)
+        private void DcaptureControl_Load(object sender, EventArgs e)
         {
             ParentForm.FormClosing += new FormClosingEventHandler(MainForm_FormClosing);
             ActualizeValues(false, false);

@@ -526,19 +526,19 @@ private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
 
             using (StreamReader sr = new StreamReader(fileName))
             {
-                string[] strTemp;
+                string[] xRange;
 
 
-                strTemp = sr.ReadLine().Split('=');
-                string[] s2 = sr.ReadLine().Split('=');
-                string s3 = sr.ReadLine();
-                if (strTemp[0] != "XRANGE" || s2[0] != "YRANGE" || s3 != "[DATA]")
+                xRange = sr.ReadLine().Split('=');
+                string[] yRange = sr.ReadLine().Split('=');
+                string dataHeader = sr.ReadLine();
+                if (xRange[0] != "XRANGE" || yRange[0] != "YRANGE" || dataHeader != "[DATA]")
                     throw new Exception("Bad text on line 1 or 2 or 3. Expected is XRANGE or YRANGE or [DATA]");
 
 
 
-                int numberOfRows = Convert.ToInt32(s2[1]);
-                int numberOfColumns = Convert.ToInt32(strTemp[1]);
+                int numberOfRows = Convert.ToInt32(yRange[1]);
+                int numberOfColumns = Convert.ToInt32(xRange[1]);
                 // With swapping, file rows are checked against matrix rows and columns against matrix
                 // columns; without it the comparison is crossed. Points are only counted here;
                 // individual coordinates are not range checked before indexing.
@@ -691,20 +691,19 @@ private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
             for (int discrParam = 0; discrParam < this.matrix.GetLength(0); discrParam++)
                 for (int energy = 0; energy < this.matrix.GetLength(1); energy++)
                 {
-                        UInt32 disparParamColumn;
-                        disparParamColumn = matrix.matrix[discrParam, energy];
+                        UInt32 count = matrix.matrix[discrParam, energy];
 
-                    if (disparParamColumn != 0)  //we can add 2**32 counts
+                    if (count != 0)  //we can add 2**32 counts
                     {
 
 
 
-                        this.matrix[discrParam, energy] += disparParamColumn;
+                        this.matrix[discrParam, energy] += count;
 
-                        AddParticlesToSum(energy, discrParam, disparParamColumn);
+                        AddParticlesToSum(energy, discrParam, count);
 
 
-                        totalSamples += disparParamColumn;
+                        totalSamples += count;
 
                         //to set invitation space, which is displayed
                         furthermostSampleDiscrParam = Math.Max(discrParam, furthermostSampleDiscrParam);
