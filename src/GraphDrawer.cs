@@ -60,7 +60,7 @@ namespace Dcapture{
             this.photonNeutronSeparation = photonNeutronSeparation;
 
             //fill fair matrix
-            bitmapWhite = new Bitmap((int)Math.Pow(2, (double)bitmapSizeInBits), (int)Math.Pow(2, (double)bitmapSizeInBits));
+            bitmapWhite = new Bitmap((int)Math.Pow(2, bitmapSizeInBits), (int)Math.Pow(2, bitmapSizeInBits));
             // Template cloned per draw so every call starts from zeroed accumulators and a white
             // background.
             zeroMatrix = new uint[bitmapWhite.Width, bitmapWhite.Height];
@@ -72,7 +72,7 @@ namespace Dcapture{
                     zeroMatrix[x, y] = 0;
                 }
             //fill colorScale
-            for (int i = 0; i < 256; i++)
+            for (int i = 0; i < colorScale.Length; i++)
                 colorScale[i] = Resources.black_blue_red_yellow.GetPixel(0, 255 - i);
         }
 
@@ -149,7 +149,7 @@ namespace Dcapture{
                     }
             }
             //Apply Saturation
-            uint accumulation = (uint)maxSampleInMainGraph * (uint)args.colorSaturation / 1000;
+            uint accumulation = maxSampleInMainGraph * (uint)args.colorSaturation / 1000;
             if (!args.redrawOnlySectionPreview)
                 maxNumSamplesInGraph = accumulation;
             // Maps counts up to the saturation level onto the 256 colours; a zero accumulation
@@ -185,13 +185,13 @@ namespace Dcapture{
 
             unsafe
             {
-                byte* pointerToBmpData = (byte*)(void*)bitmapData.Scan0;
+                byte* pointerToBmpData = (byte*)bitmapData.Scan0;
 
                 if (!args.redrawOnlySectionPreview)
                 {
                     //fill shadow matrix
-                    for (int i = 0; i < 512; i++)
-                        for (int j = 0; j < 512; j++)
+                    for (int i = 0; i < bitmapNew.Height; i++)
+                        for (int j = 0; j < bitmapNew.Width; j++)
                         {
                             byte shadowB = 0, shadowG = 0, shadowR = 0;
                             if (shadowGraph[j, i] > 0 && args.shadowMatrixDrawingStyle != GraphControl.ShadowMatrixDrawingStyle.hide)
@@ -260,12 +260,12 @@ namespace Dcapture{
 
             unsafe
             {
-                byte* pointerToBmpData = (byte*)(void*)bitmapData.Scan0;
+                byte* pointerToBmpData = (byte*)bitmapData.Scan0;
 
                 //draw photonic an neuton line
                 int y = ComputeEnergyCoords(photonNeutronSeparation.EnergyOfTopLine, args);
-                if (y < 512 && y >= 0)
-                    for (int x = 0; x < 512; x++)
+                if (y < bitmapNew.Height && y >= 0)
+                    for (int x = 0; x < bitmapNew.Width; x++)
                     {
                         pointerToBmpData[x * 3 + (y * stride)] = 255;
                         pointerToBmpData[x * 3 + (y * stride) + 1] = 0;
@@ -273,8 +273,8 @@ namespace Dcapture{
                     }
 
                 y = ComputeEnergyCoords(photonNeutronSeparation.EnergyOfBottomLine, args);
-                if (y < 512 && y >= 0)
-                    for (int x = 0; x < 512; x++)
+                if (y < bitmapNew.Height && y >= 0)
+                    for (int x = 0; x < bitmapNew.Width; x++)
                     {
                         pointerToBmpData[x * 3 + (y * stride)] = 255;
                         pointerToBmpData[x * 3 + (y * stride) + 1] = 0;
@@ -282,7 +282,7 @@ namespace Dcapture{
                     }
 
                 //draw separating line
-                for (int k = 0; k < 512 / args.energy_zoomBitmap; k++)
+                for (int k = 0; k < bitmapNew.Height / args.energy_zoomBitmap; k++)
                 {
                     // Converts bitmap row k back to a matrix energy index for looking up the
                     // separation curve at that row; rows past the shown window are cut off.
@@ -293,7 +293,7 @@ namespace Dcapture{
                         // Separation value is a discrimination-parameter index, mapped to a column
                         // the same way energy maps to a row.
                         int x = (line - args.positionDiscrParam) / args.discrParam_divForActualZoom;
-                        if (x < 512 && x >= 0)
+                        if (x < bitmapNew.Width && x >= 0)
                         {
                             pointerToBmpData[x * 3 + (k * stride)] = 255;
                             pointerToBmpData[x * 3 + (k * stride) + 1] = 0;
@@ -304,8 +304,8 @@ namespace Dcapture{
 
                 //draw section preview
                 y = ComputeEnergyCoords(mainMatrix.sectionPreviewR, args);
-                if (y < 512 && y >= 0)
-                    for (int x = 0; x < 512; x++)
+                if (y < bitmapNew.Height && y >= 0)
+                    for (int x = 0; x < bitmapNew.Width; x++)
                     {
                         pointerToBmpData[x * 3 + (y * stride)] = 0;
                         pointerToBmpData[x * 3 + (y * stride) + 1] = 0;
