@@ -316,7 +316,7 @@ namespace Dcapture
                 // through float division.
                 float actualValueOfNeutronDetection = (float)historySumInD[j] / (float)(historySumInC[j] + historySumInD[j]) * 1000;
 
-                s += "t=" + ((int)(-i)).ToString().PadLeft(2, ' ') + "  " + historySumInC[j].ToString().PadLeft(6, ' ') + "  " + historySumInD[j].ToString().PadLeft(6, ' ') + "  " + ((1000 - actualValueOfNeutronDetection).ToString("00.0", CultureInfo.InvariantCulture) + " : " + actualValueOfNeutronDetection.ToString("00.0", CultureInfo.InvariantCulture)).PadLeft(9, ' ') + "\r\n";
+                s += "t=" + (-i).ToString().PadLeft(2, ' ') + "  " + historySumInC[j].ToString().PadLeft(6, ' ') + "  " + historySumInD[j].ToString().PadLeft(6, ' ') + "  " + ((1000 - actualValueOfNeutronDetection).ToString("00.0", CultureInfo.InvariantCulture) + " : " + actualValueOfNeutronDetection.ToString("00.0", CultureInfo.InvariantCulture)).PadLeft(9, ' ') + "\r\n";
             }
             textBoxNeutronDetectionValues.Text = s;
 
@@ -527,7 +527,7 @@ namespace Dcapture
             // The chart is rebuilt from scratch on each call: one point per discrimination
             // parameter from 0 up to FurthermostSampleDiscrParam, all taken at the given energy
             // column.
-            System.Windows.Forms.DataVisualization.Charting.Series series1 = spectrumFormR.chart.Series[0];
+            System.Windows.Forms.DataVisualization.Charting.Series series1 = spectrumForm.chart.Series[0];
             series1.Points.Clear();
             series1.Color = color;
 

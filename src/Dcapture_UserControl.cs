@@ -205,10 +205,6 @@ private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
             // needs at least 58 bytes. Dropped packets are not counted as caught and do not move
             // the reference number for the loss check.
             if (data.Length < 18 + numberOfImpulses * 4) continue;
-            // Reads four bytes at offset 6, which spans the two-byte register value and the
-            // two-byte temperature. The value and Time are not used further in this loop.
-            UInt32 colorPhasingRegisterValue = BitConverter.ToUInt32(data, 6);
-            UInt64 Time = BitConverter.ToUInt64(data, 10);
             for (int i = 0; i < numberOfImpulses; i++)
             {
                 UInt16 x = BitConverter.ToUInt16(data, 18 + i * 4);
@@ -506,7 +502,7 @@ private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
             this.photonNeutronSeparation = photonNeutronSeparation;
             // Indexed [discrParam, energy]; each axis has 2^12 = 4096 channels, 16 777 216 cells
             // of four bytes.
-            matrix = new UInt32[(int)Math.Pow(2, discrParamSizeInBits), (int)Math.Pow(2, energySizeInBits)]; //discrParam, energy
+            matrix = new UInt32[DiscrParamSizeMatrix, EnergySizeMatrix]; //discrParam, energy
             Clear();
        }
 
@@ -585,8 +581,6 @@ private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
 
                 }
 
-
-                sr.Close();
             }
             isChanged = true;
 
@@ -645,8 +639,6 @@ private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
                         if (matrix[y, x] != 0)
                             sw.WriteLine(x.ToString().PadRight(7) + y.ToString().PadRight(7) + matrix[y, x]);
                     }
-
-                sw.Close();
             }
 
 
