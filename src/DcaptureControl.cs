@@ -303,7 +303,7 @@ namespace Dcapture
             historySumInC[neutronHistoryPointer] = actualSumInC;
             historySumInD[neutronHistoryPointer] = actualSumInD;
 
-            string s = "      sum(C)  sum(D)      C:D" + "\r\n";
+            string historyTable = "      sum(C)  sum(D)      C:D" + "\r\n";
             for (int i = 0; i < historySumInC.Length; i++)
             {
                 // This walks the ring buffer from newest to oldest: i = 0 is the slot just written
@@ -316,9 +316,9 @@ namespace Dcapture
                 // through float division.
                 float actualValueOfNeutronDetection = (float)historySumInD[j] / (float)(historySumInC[j] + historySumInD[j]) * 1000;
 
-                s += "t=" + (-i).ToString().PadLeft(2, ' ') + "  " + historySumInC[j].ToString().PadLeft(6, ' ') + "  " + historySumInD[j].ToString().PadLeft(6, ' ') + "  " + ((1000 - actualValueOfNeutronDetection).ToString("00.0", CultureInfo.InvariantCulture) + " : " + actualValueOfNeutronDetection.ToString("00.0", CultureInfo.InvariantCulture)).PadLeft(9, ' ') + "\r\n";
+                historyTable += "t=" + (-i).ToString().PadLeft(2, ' ') + "  " + historySumInC[j].ToString().PadLeft(6, ' ') + "  " + historySumInD[j].ToString().PadLeft(6, ' ') + "  " + ((1000 - actualValueOfNeutronDetection).ToString("00.0", CultureInfo.InvariantCulture) + " : " + actualValueOfNeutronDetection.ToString("00.0", CultureInfo.InvariantCulture)).PadLeft(9, ' ') + "\r\n";
             }
-            textBoxNeutronDetectionValues.Text = s;
+            textBoxNeutronDetectionValues.Text = historyTable;
 
             //check alarms
             float ratioActual = (float)actualSumInD / (float)(actualSumInC + actualSumInD) * 1000;

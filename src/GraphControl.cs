@@ -364,28 +364,28 @@ namespace Dcapture
             }
 
             //mereni vyrovnane ve 4 dilcich
-            int tmp = energy_endIndex / 4;
+            int quarter = energy_endIndex / 4;
             this.labelEnergy0.Text = positionEnergy.ToString();
-            this.labelEnergy1.Text = (positionEnergy + tmp).ToString();
-            this.labelEnergy2.Text = (positionEnergy + 2 * tmp).ToString();
-            this.labelEnergy3.Text = (positionEnergy + 3 * tmp).ToString();
-            this.labelEnergy4.Text = (positionEnergy + 4 * tmp).ToString();
+            this.labelEnergy1.Text = (positionEnergy + quarter).ToString();
+            this.labelEnergy2.Text = (positionEnergy + 2 * quarter).ToString();
+            this.labelEnergy3.Text = (positionEnergy + 3 * quarter).ToString();
+            this.labelEnergy4.Text = (positionEnergy + 4 * quarter).ToString();
 
-            tmp = discrParam_endIndex / 4;
+            quarter = discrParam_endIndex / 4;
             this.labelDiscrParam0.Text = positionDiscrParam.ToString();
-            this.labelDiscrParam1.Text = (positionDiscrParam + tmp).ToString();
-            this.labelDiscrParam2.Text = (positionDiscrParam + 2 * tmp).ToString();
-            this.labelDiscrParam3.Text = (positionDiscrParam + 3 * tmp).ToString();
-            this.labelDiscrParam4.Text = (positionDiscrParam + 4 * tmp).ToString();
+            this.labelDiscrParam1.Text = (positionDiscrParam + quarter).ToString();
+            this.labelDiscrParam2.Text = (positionDiscrParam + 2 * quarter).ToString();
+            this.labelDiscrParam3.Text = (positionDiscrParam + 3 * quarter).ToString();
+            this.labelDiscrParam4.Text = (positionDiscrParam + 4 * quarter).ToString();
 
             // The colour scale labels are quarters of the highest count reported by the drawer.
             // The bottom label is fixed at 1.
-            tmp = (int)(graphicDrawer.MaxNumSamplesInGraph / 4);
+            quarter = (int)(graphicDrawer.MaxNumSamplesInGraph / 4);
             this.labelColor0.Text = (1).ToString();
-            this.labelColor1.Text = tmp.ToString();
-            this.labelColor2.Text = (2 * tmp).ToString();
-            this.labelColor3.Text = (3 * tmp).ToString();
-            this.labelColor4.Text = (4 * tmp).ToString();
+            this.labelColor1.Text = quarter.ToString();
+            this.labelColor2.Text = (2 * quarter).ToString();
+            this.labelColor3.Text = (3 * quarter).ToString();
+            this.labelColor4.Text = (4 * quarter).ToString();
 
             labelDrawing.Visible = false;
 
