@@ -522,10 +522,7 @@ private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
 
             using (StreamReader sr = new StreamReader(fileName))
             {
-                string[] xRange;
-
-
-                xRange = sr.ReadLine().Split('=');
+                string[] xRange = sr.ReadLine().Split('=');
                 string[] yRange = sr.ReadLine().Split('=');
                 string dataHeader = sr.ReadLine();
                 if (xRange[0] != "XRANGE" || yRange[0] != "YRANGE" || dataHeader != "[DATA]")
